@@ -1,0 +1,25 @@
+namespace Obsalin
+{
+    /// <summary>
+    /// The captions of the program in one language; Current is the translation in use.
+    /// </summary>
+    public class CT
+    {
+        public static CT Current { get; set; } = new CT();
+
+        public string Options { get; set; } = "Options";
+        public string Filters { get; set; } = "Filters";
+        public string Login { get; set; } = "Login";
+        public string Username { get; set; } = "Username";
+        public string Password { get; set; } = "Password";
+        public string IsSaveOnlyHasPhone { get; set; } = "Save only leads that have a phone";
+        public string Interval { get; set; } = "Interval";
+        public string GetList { get; set; } = "Get list";
+        public string NextPage { get; set; } = "Next page";
+        public string GetDetail { get; set; } = "Get detail";
+        public string Seconds { get; set; } = "seconds";
+        public string FilterBlockedUrls { get; set; } = "Blocked URLs";
+        public string ResetDefault { get; set; } = "Reset to default";
+        public string PhoneInitial { get; set; } = "Only phones that start with these initials are kept.";
+    }
+}
